@@ -163,7 +163,7 @@ namespace BraraTec
             try
             {
                 //解密
-                str = DecryptData(str, ConvertVisualStringToByteArray("YOUR_3DES_KEY_AS_48_HEX_CHARS"), ConvertVisualStringToByteArray("4474F8D38D78C460"));
+                str = DecryptData(str, ConvertVisualStringToByteArray("325A0BC28096A14ED8B2DC125705D711721BD85150DB9A6B"), ConvertVisualStringToByteArray("4474F8D38D78C460"));
                 return str;
             }
             catch
@@ -184,7 +184,7 @@ namespace BraraTec
             try
             {
                 //加密
-                byte[] byteKey = ConvertVisualStringToByteArray("YOUR_3DES_KEY_AS_48_HEX_CHARS");
+                byte[] byteKey = ConvertVisualStringToByteArray("325A0BC28096A14ED8B2DC125705D711721BD85150DB9A6B");
                 byte[] byteIV = ConvertVisualStringToByteArray("4474F8D38D78C460");
                 str = EncryptData(str, byteKey, byteIV);
                 return str;

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="AdminLoginService.asmx.cs" Class="BraraTec.AdminLoginService" %>

@@ -1,0 +1,1 @@
+<%@ WebService Language="C#" CodeBehind="EnterpriseService.asmx.cs" Class="BraraTec.EnterpriseService" %>
